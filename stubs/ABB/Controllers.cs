@@ -110,10 +110,6 @@ namespace ABB.Robotics.Controllers.RapidDomain {
 		public static explicit operator string(String value) {
 			return value.text;
 		}
-
-		public override string ToString() {
-			return text;
-		}
 	}
 
 	/// <summary>A RAPID bool, whose text is TRUE or FALSE as RAPID writes it.</summary>
