@@ -50,10 +50,10 @@ public class ViewTests : IDisposable {
 	}
 
 	[Fact]
-	public void OpeningTheViewCopiesDataTxtAndFillsTheTables() {
+	public void OpeningTheViewCopiesDataTxtOverAnOldCopyAndFillsTheTables() {
 		ABB.Robotics.Controllers.FileSystemDomain.FileSystem files = new Controller().FileSystem;
 		string local = Path.Combine(files.LocalDirectory, "Data.txt");
-		File.Delete(local);
+		File.WriteAllText(local, "an earlier run's copy");
 		RubikSolve.tables = new char[8][];
 		Open();
 		Assert.Equal(File.ReadAllBytes(Path.Combine(files.RemoteDirectory, "Data.txt")), File.ReadAllBytes(local));

@@ -54,7 +54,7 @@ namespace TpsViewRubikCube {
 				// pendant's local directory before it is read, so the local copy is replaced on
 				// each construction.
 				string remotePath = Ctrler.FileSystem.RemoteDirectory + @"\Data.txt";
-				Ctrler.FileSystem.GetFile(remotePath, Ctrler.FileSystem.LocalDirectory + @"\Data.txt");
+				Ctrler.FileSystem.GetFile(remotePath, Ctrler.FileSystem.LocalDirectory + @"\Data.txt", true);
 				string localPath = Ctrler.FileSystem.LocalDirectory + @"\Data.txt";
 				System.IO.StreamReader loadFile = System.IO.File.OpenText(localPath);
 				// Data.txt holds the eight solver tables back to back, in order, each exactly

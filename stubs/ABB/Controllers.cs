@@ -27,9 +27,10 @@ namespace ABB.Robotics.Controllers.FileSystemDomain {
 		/// <summary>The pendant's own folder.</summary>
 		public string LocalDirectory => Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Local")).FullName;
 
-		/// <summary>Copies a file of the controller to the pendant, replacing an older copy.</summary>
-		public void GetFile(string remotePath, string localPath) {
-			File.Copy(remotePath, localPath, true);
+		/// <summary>Copies a file of the controller to the pendant; an older copy is replaced only
+		/// when overwrite is asked for, else the copy throws.</summary>
+		public void GetFile(string remotePath, string localPath, bool overwrite = false) {
+			File.Copy(remotePath, localPath, overwrite);
 		}
 	}
 }
