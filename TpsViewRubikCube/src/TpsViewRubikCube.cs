@@ -62,7 +62,7 @@ namespace TpsViewRubikCube {
 				// count is not checked, and any unread tail of a table stays '\0'.
 				for(int l=0;l<8;l++){
 					char[] tablechar=new char[RubikSolverSample.RubikSolve.tablesize[l]];
-					int tablechar1 = loadFile.Read(tablechar, 0, RubikSolverSample.RubikSolve.tablesize[l]);
+					loadFile.Read(tablechar, 0, RubikSolverSample.RubikSolve.tablesize[l]);
 					RubikSolverSample.RubikSolve.tables[l]=tablechar;
 				}
 				loadFile.Close();
@@ -77,7 +77,7 @@ namespace TpsViewRubikCube {
                 RubikFlag_L = Ctrler.Rapid.GetRapidData("T_ROB_L", "MainModule_L", "RubikSolvingFlag");
                 RubikOutputArray_L = Ctrler.Rapid.GetRapidData("T_ROB_L", "MainModule_L", "RubikSolvingOutput");
                 
-            } catch (Exception ex) { GTPUMessageBox.Show(null, null, ex.Message.ToString()); }
+            } catch (Exception ex) { GTPUMessageBox.Show(null, null, ex.Message); }
             
 		}
 		
